@@ -546,5 +546,266 @@ namespace FaultData.Database
             }
         }
     }
+
+    [Table(Name = "dbo.Meter")]
+    public class Meter : INotifyPropertyChanging, INotifyPropertyChanged
+    {
+        private static PropertyChangingEventArgs emptyChangingEventArgs = new PropertyChangingEventArgs(String.Empty);
+
+        private int _ID;
+
+        private EntitySet<MeterFileGroup> _MeterFileGroups;
+
+        private EntitySet<MeterLine> _MeterLines;
+
+        public Meter()
+        {
+            this._MeterFileGroups = new EntitySet<MeterFileGroup>(new Action<MeterFileGroup>(this.attach_MeterFileGroups), new Action<MeterFileGroup>(this.detach_MeterFileGroups));
+            this._MeterLines = new EntitySet<MeterLine>(new Action<MeterLine>(this.attach_MeterLines), new Action<MeterLine>(this.detach_MeterLines));
+        }
+
+        [Column(Storage = "_ID", AutoSync = AutoSync.OnInsert, DbType = "Int NOT NULL IDENTITY", IsPrimaryKey = true, IsDbGenerated = true)]
+        public int ID
+        {
+            get
+            {
+                return this._ID;
+            }
+            set
+            {
+                if ((this._ID != value))
+                {
+                    this.SendPropertyChanging();
+                    this._ID = value;
+                    this.SendPropertyChanged("ID");
+                }
+            }
+        }
+
+        [Association(Name="Meter_MeterFileGroup", Storage="_MeterFileGroups", ThisKey="ID", OtherKey="MeterID")]
+        public EntitySet<MeterFileGroup> MeterFileGroups
+        {
+            get
+            {
+                return this._MeterFileGroups;
+            }
+            set
+            {
+                this._MeterFileGroups.Assign(value);
+            }
+        }
+
+        [Association(Name="Meter_MeterLine", Storage="_MeterLines", ThisKey="ID", OtherKey="MeterID")]
+        public EntitySet<MeterLine> MeterLines
+        {
+            get
+            {
+                return this._MeterLines;
+            }
+            set
+            {
+                this._MeterLines.Assign(value);
+            }
+        }
+
+        public event PropertyChangingEventHandler PropertyChanging;
+
+        public event PropertyChangedEventHandler PropertyChanged;
+
+        protected virtual void SendPropertyChanging()
+        {
+            if ((this.PropertyChanging != null))
+            {
+                this.PropertyChanging(this, emptyChangingEventArgs);
+            }
+        }
+
+        protected virtual void SendPropertyChanged(String propertyName)
+        {
+            if ((this.PropertyChanged != null))
+            {
+                this.PropertyChanged(this, new PropertyChangedEventArgs(propertyName));
+            }
+        }
+
+        private void attach_MeterFileGroups(MeterFileGroup entity)
+        {
+            this.SendPropertyChanging();
+            entity.Meter = this;
+        }
+
+        private void detach_MeterFileGroups(MeterFileGroup entity)
+        {
+            this.SendPropertyChanging();
+            entity.Meter = null;
+        }
+
+        private void attach_MeterLines(MeterLine entity)
+        {
+            this.SendPropertyChanging();
+            entity.Meter = this;
+        }
+
+        private void detach_MeterLines(MeterLine entity)
+        {
+            this.SendPropertyChanging();
+            entity.Meter = null;
+        }
+    }
+
+    [Table(Name = "dbo.Line")]
+    public class Line : INotifyPropertyChanging, INotifyPropertyChanged
+    {
+        private static PropertyChangingEventArgs emptyChangingEventArgs = new PropertyChangingEventArgs(String.Empty);
+
+        private int _ID;
+
+        private EntitySet<MeterLine> _MeterLines;
+
+        public Line()
+        {
+            this._MeterLines = new EntitySet<MeterLine>(new Action<MeterLine>(this.attach_MeterLines), new Action<MeterLine>(this.detach_MeterLines));
+        }
+
+        [Column(Storage = "_ID", AutoSync = AutoSync.OnInsert, DbType = "Int NOT NULL IDENTITY", IsPrimaryKey = true, IsDbGenerated = true)]
+        public int ID
+        {
+            get
+            {
+                return this._ID;
+            }
+            set
+            {
+                if ((this._ID != value))
+                {
+                    this.SendPropertyChanging();
+                    this._ID = value;
+                    this.SendPropertyChanged("ID");
+                }
+            }
+        }
+
+        [Association(Name="Line_MeterLine", Storage="_MeterLines", ThisKey="ID", OtherKey="LineID")]
+        public EntitySet<MeterLine> MeterLines
+        {
+            get
+            {
+                return this._MeterLines;
+            }
+            set
+            {
+                this._MeterLines.Assign(value);
+            }
+        }
+
+        public event PropertyChangingEventHandler PropertyChanging;
+
+        public event PropertyChangedEventHandler PropertyChanged;
+
+        protected virtual void SendPropertyChanging()
+        {
+            if ((this.PropertyChanging != null))
+            {
+                this.PropertyChanging(this, emptyChangingEventArgs);
+            }
+        }
+
+        protected virtual void SendPropertyChanged(String propertyName)
+        {
+            if ((this.PropertyChanged != null))
+            {
+                this.PropertyChanged(this, new PropertyChangedEventArgs(propertyName));
+            }
+        }
+
+        private void attach_MeterLines(MeterLine entity)
+        {
+            this.SendPropertyChanging();
+            entity.Line = this;
+        }
+
+        private void detach_MeterLines(MeterLine entity)
+        {
+            this.SendPropertyChanging();
+            entity.Line = null;
+        }
+    }
+
+    [Table(Name = "dbo.MeterLocation")]
+    public class MeterLocation
+    {
+        [Column(AutoSync = AutoSync.OnInsert, DbType = "Int NOT NULL IDENTITY", IsPrimaryKey = true, IsDbGenerated = true)]
+        public int ID { get; set; }
+    }
+
+    [Table(Name = "dbo.MeasurementType")]
+    public class MeasurementType
+    {
+        [Column(AutoSync = AutoSync.OnInsert, DbType = "Int NOT NULL IDENTITY", IsPrimaryKey = true, IsDbGenerated = true)]
+        public int ID { get; set; }
+    }
+
+    [Table(Name = "dbo.Phase")]
+    public class Phase
+    {
+        [Column(AutoSync = AutoSync.OnInsert, DbType = "Int NOT NULL IDENTITY", IsPrimaryKey = true, IsDbGenerated = true)]
+        public int ID { get; set; }
+    }
+
+    [Table(Name = "dbo.SeriesType")]
+    public class SeriesType
+    {
+        [Column(AutoSync = AutoSync.OnInsert, DbType = "Int NOT NULL IDENTITY", IsPrimaryKey = true, IsDbGenerated = true)]
+        public int ID { get; set; }
+    }
+
+    [Table(Name = "dbo.MeterLocationLine")]
+    public class MeterLocationLine
+    {
+        [Column(AutoSync = AutoSync.OnInsert, DbType = "Int NOT NULL IDENTITY", IsPrimaryKey = true, IsDbGenerated = true)]
+        public int ID { get; set; }
+    }
+
+    [Table(Name = "dbo.Series")]
+    public class Series
+    {
+        [Column(AutoSync = AutoSync.OnInsert, DbType = "Int NOT NULL IDENTITY", IsPrimaryKey = true, IsDbGenerated = true)]
+        public int ID { get; set; }
+    }
+
+    [Table(Name = "dbo.Channel")]
+    public class Channel
+    {
+        [Column(AutoSync = AutoSync.OnInsert, DbType = "Int NOT NULL IDENTITY", IsPrimaryKey = true, IsDbGenerated = true)]
+        public int ID { get; set; }
+    }
+
+    [Table(Name = "dbo.MeasurementCharacteristic")]
+    public class MeasurementCharacteristic
+    {
+        [Column(AutoSync = AutoSync.OnInsert, DbType = "Int NOT NULL IDENTITY", IsPrimaryKey = true, IsDbGenerated = true)]
+        public int ID { get; set; }
+    }
+
+    [Table(Name = "dbo.Structure")]
+    public class Structure
+    {
+        [Column(AutoSync = AutoSync.OnInsert, DbType = "Int NOT NULL IDENTITY", IsPrimaryKey = true, IsDbGenerated = true)]
+        public int ID { get; set; }
+    }
+
+    [Table(Name = "dbo.BreakerChannel")]
+    public class BreakerChannel
+    {
+        [Column(AutoSync = AutoSync.OnInsert, DbType = "Int NOT NULL IDENTITY", IsPrimaryKey = true, IsDbGenerated = true)]
+        public int ID { get; set; }
+    }
+
+    [Table(Name = "dbo.MeterMeterGroup")]
+    public class MeterMeterGroup
+    {
+        [Column(AutoSync = AutoSync.OnInsert, DbType = "Int NOT NULL IDENTITY", IsPrimaryKey = true, IsDbGenerated = true)]
+        public int ID { get; set; }
+    }
     #endregion
 }
