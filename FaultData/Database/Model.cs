@@ -560,8 +560,8 @@ namespace FaultData.Database
 
         public Meter()
         {
-            this._MeterFileGroups = new EntitySet<MeterFileGroup>(new Action<MeterFileGroup>(this.attach_MeterFileGroups), new Action<MeterFileGroup>(this.detach_MeterFileGroups));
-            this._MeterLines = new EntitySet<MeterLine>(new Action<MeterLine>(this.attach_MeterLines), new Action<MeterLine>(this.detach_MeterLines));
+            this._MeterFileGroups = new EntitySet<MeterFileGroup>(this.attach_MeterFileGroups, this.detach_MeterFileGroups);
+            this._MeterLines = new EntitySet<MeterLine>(this.attach_MeterLines, this.detach_MeterLines);
         }
 
         [Column(Storage = "_ID", AutoSync = AutoSync.OnInsert, DbType = "Int NOT NULL IDENTITY", IsPrimaryKey = true, IsDbGenerated = true)]
@@ -664,7 +664,7 @@ namespace FaultData.Database
 
         public Line()
         {
-            this._MeterLines = new EntitySet<MeterLine>(new Action<MeterLine>(this.attach_MeterLines), new Action<MeterLine>(this.detach_MeterLines));
+            this._MeterLines = new EntitySet<MeterLine>(this.attach_MeterLines, this.detach_MeterLines);
         }
 
         [Column(Storage = "_ID", AutoSync = AutoSync.OnInsert, DbType = "Int NOT NULL IDENTITY", IsPrimaryKey = true, IsDbGenerated = true)]
